@@ -133,17 +133,17 @@ namespace Grid_BV_HelperProgram
                     int num1;
                     int num2;
 
-                    // Single gives operands 0 to 9. Any other level gives 0 to 99.
+                    // Single gives operands 0 to 9. Any other level gives 0 to 99. A divisor starts at 1.
                     if (Properties.Settings.Default.Math_Level == "Single")
                     {
                         num1 = rand.Next(0, 10);
-                        num2 = rand.Next(0, 10);
+                        num2 = rand.Next(Properties.Settings.Default.Math_Rule == "%" ? 1 : 0, 10);
 
                     }
                     else
                     {
                         num1 = rand.Next(0, 100);
-                        num2 = rand.Next(0, 100);
+                        num2 = rand.Next(Properties.Settings.Default.Math_Rule == "%" ? 1 : 0, 100);
                         // Caps the second factor at 0 to 9, so a product is at most 99 * 9 = 891.
                         if (Properties.Settings.Default.Math_Rule == "*")
                         {
@@ -186,13 +186,13 @@ namespace Grid_BV_HelperProgram
                 if (Properties.Settings.Default.Math_Level == "Single")
                 {
                     num1 = rand.Next(0, 10);
-                    num2 = rand.Next(0, 10);
+                    num2 = rand.Next(Properties.Settings.Default.Math_Rule == "%" ? 1 : 0, 10);
 
                 }
                 else
                 {
                     num1 = rand.Next(0, 100);
-                    num2 = rand.Next(0, 100);
+                    num2 = rand.Next(Properties.Settings.Default.Math_Rule == "%" ? 1 : 0, 100);
                     if(Properties.Settings.Default.Math_Rule == "*")
                     {
                         num2 = rand.Next(0, 10);
