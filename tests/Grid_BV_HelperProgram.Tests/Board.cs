@@ -4,7 +4,7 @@ using System.IO;
 using System.Threading.Tasks;
 using Xunit;
 
-// Every test writes the word list beside the program, so they run one at a time.
+// The tests share the word list beside the program, so they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Grid_BV_HelperProgram.Tests
