@@ -347,7 +347,7 @@ namespace Grid_BV_HelperProgram
                 string s1 = words[r];
 
                 char[] array = s1.ToArray();
-                Random random = new Random(259);
+                Random random = rand;
                 // Swaps each position with a random position anywhere in the word.
                 for (int i = 0; i < array.Length; i++)
                 {

@@ -9,9 +9,11 @@ namespace Grid_BV_HelperProgram.Tests
         public void LettersCountOnlyInTheWordsOrder()
         {
             var board = new Board("apple");
-            string scramble = board.Press("Scramble");
+            // A shuffle can leave the word as it is, so one of three new games must change it.
+            string[] scrambles = Enumerable.Range(0, 3).Select(i => board.Press("Scramble")).ToArray();
+            Assert.Contains(scrambles, s => s.Substring(0, 5) != "apple");
+            string scramble = scrambles[2];
             Assert.EndsWith("\n\n\tGuesses Left: 7", scramble);
-            Assert.NotEqual("apple", scramble.Substring(0, 5));
             Assert.Equal("aelpp", string.Concat(scramble.Substring(0, 5).OrderBy(c => c)));
             Assert.EndsWith("\n\n\tGuesses Left: 6", board.Press("Scramble P"));
             Assert.EndsWith("\n\nA\tGuesses Left: 6", board.Press("Scramble A"));
