@@ -258,7 +258,7 @@ namespace Grid_BV_HelperProgram
 
                 // The argument must contain at least one non-space character. Only its first
                 // character counts.
-                char guess = args[2].Trim().ToCharArray()[0];
+                char guess = args[2].Trim()[0];
 
 
                 // Letters must be entered in the word's order. The count of correct letters so far
@@ -326,19 +326,19 @@ namespace Grid_BV_HelperProgram
             else
             {
 
-                List<string> words = new List<string>();
+                List<string> words;
 
                 // On first use, the embedded list is written next to the program, and later runs
                 // read that file. Splitting on both CR and LF leaves empty entries between them,
                 // which the Where filter drops.
                 if(!File.Exists(Path.Combine(Application.StartupPath,@"WordList_BV.txt")))
                 {
-                    words = Properties.Resources._common_words.Split(Environment.NewLine.ToCharArray()).ToList().Where(s => !string.IsNullOrWhiteSpace(s)).ToList().Distinct().ToList();
+                    words = Properties.Resources._common_words.Split(Environment.NewLine.ToCharArray()).Where(s => !string.IsNullOrWhiteSpace(s)).Distinct().ToList();
                     File.WriteAllLines(Path.Combine(Application.StartupPath, @"WordList_BV.txt"), words);
                 }
                 else
                 {
-                    words = File.ReadAllLines(Path.Combine(Application.StartupPath, @"WordList_BV.txt")).ToList().Distinct().ToList();
+                    words = File.ReadAllLines(Path.Combine(Application.StartupPath, @"WordList_BV.txt")).Distinct().ToList();
                 }
 
                 Random rand = new Random();
@@ -347,11 +347,10 @@ namespace Grid_BV_HelperProgram
                 string s1 = words[r];
 
                 char[] array = s1.ToArray();
-                Random random = rand;
                 // Swaps each position with a random position anywhere in the word.
                 for (int i = 0; i < array.Length; i++)
                 {
-                    int randomIndex = random.Next(0, array.Length);
+                    int randomIndex = rand.Next(0, array.Length);
 
                     
                     var temp = array[randomIndex];
@@ -361,7 +360,7 @@ namespace Grid_BV_HelperProgram
                 var scramble = new string(array);
 
                 Properties.Settings.Default.Scramble_amountWrong = 0;
-                Properties.Settings.Default.Scramble_curWord = s1.ToString().Trim().ToUpper();
+                Properties.Settings.Default.Scramble_curWord = s1.Trim().ToUpper();
                 Properties.Settings.Default.Scramble_wordScrambled = scramble;
                 Properties.Settings.Default.Scramble_lettersGuessed = "";
 
@@ -391,7 +390,7 @@ namespace Grid_BV_HelperProgram
 
                 // The argument must contain at least one non-space character. Only its first
                 // character is used, and it must be uppercase to match the stored word.
-                char guess = args[2].Trim().ToCharArray()[0];
+                char guess = args[2].Trim()[0];
 
                 
 
@@ -495,16 +494,16 @@ namespace Grid_BV_HelperProgram
             }
             else
             {
-                List<string> words = new List<string>();
+                List<string> words;
 
                 if (!File.Exists(Path.Combine(Application.StartupPath, @"WordList_BV.txt")))
                 {
-                    words = Properties.Resources._common_words.Split(Environment.NewLine.ToCharArray()).ToList().Where(s => !string.IsNullOrWhiteSpace(s)).ToList().Distinct().ToList();
+                    words = Properties.Resources._common_words.Split(Environment.NewLine.ToCharArray()).Where(s => !string.IsNullOrWhiteSpace(s)).Distinct().ToList();
                     File.WriteAllLines(Path.Combine(Application.StartupPath, @"WordList_BV.txt"), words);
                 }
                 else
                 {
-                    words = File.ReadAllLines(Path.Combine(Application.StartupPath, @"WordList_BV.txt")).ToList().Distinct().ToList();
+                    words = File.ReadAllLines(Path.Combine(Application.StartupPath, @"WordList_BV.txt")).Distinct().ToList();
                 }
                 Random rand = new Random();
                 int r = rand.Next(words.Count);
@@ -522,7 +521,7 @@ namespace Grid_BV_HelperProgram
                 Clipboard.SetText(output+Environment.NewLine + "Guesses Left: 7");
 
                 Properties.Settings.Default.Hangman_amountWrong = 0;
-                Properties.Settings.Default.Hangman_curWord = s1.ToString().Trim().ToUpper();
+                Properties.Settings.Default.Hangman_curWord = s1.Trim().ToUpper();
                 Properties.Settings.Default.Hangman_lettersGuessed = output;
                 Properties.Settings.Default.Save();
             }
