@@ -80,9 +80,9 @@ namespace Grid_BV_HelperProgram
 
                 if (args[2] == "2")
                 {
-                    string curAnswer = Clipboard.GetText();
-                    int iequals = curAnswer.IndexOf("=");
-                    if(iequals == -1)
+                    string answerText = Clipboard.GetText();
+                    int equalsIndex = answerText.IndexOf("=");
+                    if(equalsIndex == -1)
                     {
                         Clipboard.SetText("Error - Missing Equals Sign, Please Try Again");
                         return;
@@ -90,7 +90,7 @@ namespace Grid_BV_HelperProgram
                     // Reads the text after the first '=', so "7-3= 4" gives 4. A non-numeric
                     // answer matches neither branch, which leaves the clipboard unchanged and
                     // plays no sound.
-                    if(int.TryParse(curAnswer.Substring(iequals+1).Trim(),out int answerGuess))
+                    if(int.TryParse(answerText.Substring(equalsIndex+1).Trim(),out int answerGuess))
                     if(answerGuess == Properties.Settings.Default.Math_curAnswer)
                     {
                         Clipboard.SetText("Great Job");
@@ -152,27 +152,27 @@ namespace Grid_BV_HelperProgram
                         }
                     }
 
-                    string out1 = "";
+                    string problem;
                     // Puts the larger number first so the answer is never negative. For example, 3
                     // and 7 show "7-3= " with answer 4.
                     if(Properties.Settings.Default.Math_Rule == "-" && (num1 < num2))
                     {
-                        out1 = num2 + "-" + num1 + "= ";
+                        problem = num2 + "-" + num1 + "= ";
                         Properties.Settings.Default.Math_curAnswer = (num2 - num1);
                     }
                     else
                     {
                         
-                        out1 = num1 + Properties.Settings.Default.Math_Rule + num2 + "= ";
+                        problem = num1 + Properties.Settings.Default.Math_Rule + num2 + "= ";
                         Properties.Settings.Default.Math_curAnswer = GetAnswer(num1, num2);
                     }
                     
 
                     // The problem text ends with "= " so the user can append the answer after the
                     // equals sign.
-                    Clipboard.SetText(out1);
+                    Clipboard.SetText(problem);
 
-                    Properties.Settings.Default.Math_curProblem = out1;
+                    Properties.Settings.Default.Math_curProblem = problem;
                     Properties.Settings.Default.Save();
                 }
             }
@@ -199,23 +199,23 @@ namespace Grid_BV_HelperProgram
                     }
                 }
 
-                string out1 = "";
+                string problem;
                 if((Properties.Settings.Default.Math_Rule == "-") && (num1 < num2))
                 {
-                    out1 = num2 + "-" + num1 + "= ";
+                    problem = num2 + "-" + num1 + "= ";
                     Properties.Settings.Default.Math_curAnswer = (num2 - num1);
                 }
                 else
                 {
-                    out1 = num1 + Properties.Settings.Default.Math_Rule + num2 + "= ";
+                    problem = num1 + Properties.Settings.Default.Math_Rule + num2 + "= ";
                     Properties.Settings.Default.Math_curAnswer = GetAnswer(num1, num2);
                 }
 
-                Properties.Settings.Default.Math_curProblem = out1;
+                Properties.Settings.Default.Math_curProblem = problem;
                 Properties.Settings.Default.Save();
 
 
-                Clipboard.SetText(out1);
+                Clipboard.SetText(problem);
             }
            
 
@@ -264,15 +264,15 @@ namespace Grid_BV_HelperProgram
                 // Letters must be entered in the word's order. The count of correct letters so far
                 // indexes the next expected one. For example, with word CAT and "CA" guessed, only
                 // 'T' matches.
-                int ilast = Properties.Settings.Default.Scramble_lettersGuessed.Length;
+                int nextIndex = Properties.Settings.Default.Scramble_lettersGuessed.Length;
 
-                char compare = Properties.Settings.Default.Scramble_curWord[ilast];
+                char nextLetter = Properties.Settings.Default.Scramble_curWord[nextIndex];
 
                 // The stored word is uppercase and the comparison is case-sensitive, so only
                 // uppercase guesses can match.
-                if(guess == compare)
+                if(guess == nextLetter)
                 {
-                    Properties.Settings.Default.Scramble_lettersGuessed += compare;
+                    Properties.Settings.Default.Scramble_lettersGuessed += nextLetter;
                     if (Properties.Settings.Default.Scramble_lettersGuessed == Properties.Settings.Default.Scramble_curWord)
                     {
                         Clipboard.SetText(Properties.Settings.Default.Scramble_curWord + Environment.NewLine + "YOU WON!!");
@@ -342,11 +342,11 @@ namespace Grid_BV_HelperProgram
                 }
 
                 Random rand = new Random();
-                int r = rand.Next(words.Count);
+                int wordIndex = rand.Next(words.Count);
 
-                string s1 = words[r];
+                string word = words[wordIndex];
 
-                char[] array = s1.ToArray();
+                char[] array = word.ToArray();
                 // Swaps each position with a random position anywhere in the word.
                 for (int i = 0; i < array.Length; i++)
                 {
@@ -360,7 +360,7 @@ namespace Grid_BV_HelperProgram
                 var scramble = new string(array);
 
                 Properties.Settings.Default.Scramble_amountWrong = 0;
-                Properties.Settings.Default.Scramble_curWord = s1.Trim().ToUpper();
+                Properties.Settings.Default.Scramble_curWord = word.Trim().ToUpper();
                 Properties.Settings.Default.Scramble_wordScrambled = scramble;
                 Properties.Settings.Default.Scramble_lettersGuessed = "";
 
@@ -398,56 +398,56 @@ namespace Grid_BV_HelperProgram
                 {
                     // The stored display pairs each letter slot with a space, such as "C _ T " for
                     // CAT.
-                    string curWord = Properties.Settings.Default.Hangman_lettersGuessed;
-                    string newWord = "";
+                    string lettersGuessed = Properties.Settings.Default.Hangman_lettersGuessed;
+                    string newLettersGuessed = "";
 
 
-                    List<int> iGuesses = new List<int>();
+                    List<int> guessIndexes = new List<int>();
 
                     for(int i = 0; i < Properties.Settings.Default.Hangman_curWord.Length; i++)
                     {
                         if (Properties.Settings.Default.Hangman_curWord[i] == guess)
-                            iGuesses.Add(i);
+                            guessIndexes.Add(i);
                     }
 
 
-                    // Counts only non-space characters, so curlen equals the letter's index in the
-                    // word. For example, with "_ _ _ " and guess 'A' at index 1, the result is "_
+                    // Counts only non-space characters, so letterIndex is the slot's index in the word.
+                    // For example, with "_ _ _ " and guess 'A' at index 1, the result is "_
                     // A _ ".
-                    int curlen = 0;
-                    foreach(char c in curWord)
+                    int letterIndex = 0;
+                    foreach(char c in lettersGuessed)
                     {
                         if(c != '_' && c != ' ')
                         {
-                            newWord += c;
-                            newWord += " ";
+                            newLettersGuessed += c;
+                            newLettersGuessed += " ";
                         }
                         else if(c == '_')
                         {
-                            if (iGuesses.Contains(curlen))
+                            if (guessIndexes.Contains(letterIndex))
                             {
-                                newWord += guess;
-                                newWord += " ";
+                                newLettersGuessed += guess;
+                                newLettersGuessed += " ";
                             }
                             else
                             {
-                                newWord += "_ ";
+                                newLettersGuessed += "_ ";
                             }
                         }
                         if(c != ' ')
                         {
-                            curlen++;
+                            letterIndex++;
                         }
                     }
 
-                    Clipboard.SetText(newWord + Environment.NewLine + "Guesses Left: " + (7 - Properties.Settings.Default.Hangman_amountWrong));
-                    Properties.Settings.Default.Hangman_lettersGuessed = newWord;
+                    Clipboard.SetText(newLettersGuessed + Environment.NewLine + "Guesses Left: " + (7 - Properties.Settings.Default.Hangman_amountWrong));
+                    Properties.Settings.Default.Hangman_lettersGuessed = newLettersGuessed;
                     Properties.Settings.Default.Save();
 
                     // This message replaces the clipboard text set just above.
-                    if (!newWord.Contains('_'))
+                    if (!newLettersGuessed.Contains('_'))
                     {
-                        Clipboard.SetText(newWord + Environment.NewLine + "YOU WON!!");
+                        Clipboard.SetText(newLettersGuessed + Environment.NewLine + "YOU WON!!");
                         Properties.Settings.Default.Hangman_curWord = "CYSANEX";
                         Properties.Settings.Default.Save();
 
@@ -506,14 +506,14 @@ namespace Grid_BV_HelperProgram
                     words = File.ReadAllLines(Path.Combine(Application.StartupPath, @"WordList_BV.txt")).Distinct().ToList();
                 }
                 Random rand = new Random();
-                int r = rand.Next(words.Count);
+                int wordIndex = rand.Next(words.Count);
 
-                string s1 = words[r];
+                string word = words[wordIndex];
 
                 string output = "";
                 // Writes one "_ " per character, matching the slot-and-space layout the guess
                 // branch expects.
-                foreach(char c in s1)
+                foreach(char c in word)
                 {
                     output+= "_ ";
                 }
@@ -521,7 +521,7 @@ namespace Grid_BV_HelperProgram
                 Clipboard.SetText(output+Environment.NewLine + "Guesses Left: 7");
 
                 Properties.Settings.Default.Hangman_amountWrong = 0;
-                Properties.Settings.Default.Hangman_curWord = s1.Trim().ToUpper();
+                Properties.Settings.Default.Hangman_curWord = word.Trim().ToUpper();
                 Properties.Settings.Default.Hangman_lettersGuessed = output;
                 Properties.Settings.Default.Save();
             }
